@@ -1,13 +1,7 @@
 namespace Valrilio.Business.Micro.Windows.UI.Items
 {
   using System.Windows.Forms;
-  using Valrilio.Business.Micro.LinqController;
-  using Valrilio.Business.Micro.Report;
-  using Valrilio.Business.Micro.DataLayer;
   using Valrilio.Business.Micro.Windows.Model;
-  using Valrilio.Business.Micro.Windows.UI.Unit;
-  using Valrilio.Enable;
-  using AxBARCODEXLib;
 
   public partial class ProductControl : BasePage
   {

@@ -7,6 +7,18 @@ namespace Valrilio.Business.Micro.Windows.UI.Items
 {
     public partial class ProductControl : BasePage
     {
+        public ProductControl()
+        {
+            InitializeComponent();
+            this.Title = "Product";
+        }
+
+        private void ProductControl_Load(object sender, System.EventArgs e)
+        {
+            PopulateCategories();
+            PopulateManufacturers();
+        }
+
         private void PopulateCategories()
         {
             // Refresh with OverwriteCurrentValues replaces the cached entity values with database
