@@ -65,6 +65,9 @@ namespace Valrilio.Business.Micro.Windows.Tests
             Assert.Empty(first.Shipments);
             Assert.Equal(new[] { shipment }, second.Shipments.ToArray());
             Assert.Equal(2, shipment.SupplierID);
+            first.Shipments.Add(shipment);
+            Assert.Same(first, shipment.Supplier);
+            Assert.Empty(second.Shipments);
 
             ShipmentItem item = new ShipmentItem { Shipment = shipment };
             Assert.Equal(new[] { item }, shipment.ShipmentItems.ToArray());
