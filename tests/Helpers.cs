@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
+using System.Data;
 using System.Data.Common;
 using System.Drawing.Printing;
 using System.Linq;
@@ -105,25 +105,24 @@ namespace Valrilio.Business.Micro.Windows.Tests
 
     static class Sql
     {
-        /// <summary>Runs SQL, with @p0, @p1 … for the values, on the program's database.</summary>
+        /// <summary>Runs SQL, with @p0, @p1 … for the values, on the connection of the pages' data context.</summary>
         public static object Run(string sql, params object[] values)
         {
-            ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings["Micro"];
-            using (DbConnection connection = DbProviderFactories.GetFactory(settings.ProviderName).CreateConnection())
+            DbConnection connection = TestPage.Context.Connection;
+            if (connection.State != ConnectionState.Open)
             {
-                connection.ConnectionString = settings.ConnectionString;
                 connection.Open();
-                DbCommand command = connection.CreateCommand();
-                command.CommandText = sql;
-                for (int i = 0; i < values.Length; i++)
-                {
-                    DbParameter parameter = command.CreateParameter();
-                    parameter.ParameterName = "@p" + i;
-                    parameter.Value = values[i];
-                    command.Parameters.Add(parameter);
-                }
-                return command.ExecuteScalar();
             }
+            DbCommand command = connection.CreateCommand();
+            command.CommandText = sql;
+            for (int i = 0; i < values.Length; i++)
+            {
+                DbParameter parameter = command.CreateParameter();
+                parameter.ParameterName = "@p" + i;
+                parameter.Value = values[i];
+                command.Parameters.Add(parameter);
+            }
+            return command.ExecuteScalar();
         }
     }
 }
