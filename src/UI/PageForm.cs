@@ -72,8 +72,10 @@ namespace Valrilio.Business.Micro.Windows.UI
         }
         private void BasePageControl_ActivatePageRequested(BasePage page)
         {
-            PageForm pf = new PageForm(page);
-            pf.ShowDialog();
+            using (PageForm pf = new PageForm(page))
+            {
+                pf.ShowDialog();
+            }
         }
         #endregion
 
@@ -91,26 +93,30 @@ namespace Valrilio.Business.Micro.Windows.UI
             {
                 if (preview)
                 {
-                    PrintPreviewDialog ppd = new PrintPreviewDialog();
-                    ppd.Document = document;
-                    ppd.ShowIcon = false;
-                    ppd.UseAntiAlias = true;
-                    ppd.ShowDialog();
+                    using (PrintPreviewDialog ppd = new PrintPreviewDialog())
+                    {
+                        ppd.Document = document;
+                        ppd.ShowIcon = false;
+                        ppd.UseAntiAlias = true;
+                        ppd.ShowDialog();
+                    }
                 }
                 else
                 {
-                    PrintDialog pd = new PrintDialog();
-                    pd.Document = document;
-
-                    pd.AllowPrintToFile = false;
-                    pd.UseEXDialog = true;
-                    pd.AllowSomePages = true;
-                    pd.ShowNetwork = true;
-
-                    if (pd.ShowDialog() == DialogResult.OK)
+                    using (PrintDialog pd = new PrintDialog())
                     {
-                        pd.Document.PrinterSettings = pd.PrinterSettings;
-                        pd.Document.Print();
+                        pd.Document = document;
+
+                        pd.AllowPrintToFile = false;
+                        pd.UseEXDialog = true;
+                        pd.AllowSomePages = true;
+                        pd.ShowNetwork = true;
+
+                        if (pd.ShowDialog() == DialogResult.OK)
+                        {
+                            pd.Document.PrinterSettings = pd.PrinterSettings;
+                            pd.Document.Print();
+                        }
                     }
                 }
             }
