@@ -8,5 +8,5 @@ namespace Valrilio.Business.Micro.Windows.Model
 	public delegate void ActivatePageRequestedEventHandler( BasePage page );
 	public delegate void PrintEventHandler( object sender, PrintDocument document, bool preview );
 	public delegate void StatusUpdatedEventHandler( object sender, EventArgs e );
-	public delegate void UpdateMenusReqeuestedEventHandler( MenuUpdateArea area );
+	public delegate void UpdateMenusRequestedEventHandler( MenuUpdateArea area );
 }

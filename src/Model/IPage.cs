@@ -18,7 +18,7 @@ namespace Valrilio.Business.Micro.Windows.Model
 		[Category( "Behavior" )]
 		event ActivatePageRequestedEventHandler ActivatePageRequested;
 		[Category( "Behavior" )]
-		event UpdateMenusReqeuestedEventHandler UpdateMenusRequested;
+		event UpdateMenusRequestedEventHandler UpdateMenusRequested;
 		[Category( "Behavior" )]
 		event PrintEventHandler Printed;
 
