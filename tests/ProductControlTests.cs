@@ -14,7 +14,7 @@ namespace Valrilio.Business.Micro.Windows.Tests
             string[][] titles = null;
             Ui.WhenOpen<PageForm>(form =>
             {
-                titles = new[] { "comboBoxCategory", "comboBoxExManufacturer" }.Select(name => (ComboBox)form.Controls.Find(name, true).Single())
+                titles = new[] { "comboBoxCategory", "comboBoxManufacturer" }.Select(name => (ComboBox)form.Controls.Find(name, true).Single())
                     .Select(combo => combo.Items.Cast<object>().Select(combo.GetItemText).ToArray()).ToArray();
                 form.Close();
             });

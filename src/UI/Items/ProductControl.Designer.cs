@@ -11,7 +11,7 @@ namespace Valrilio.Business.Micro.Windows.UI.Items
             this.labelCategory = new System.Windows.Forms.Label();
             this.comboBoxCategory = new System.Windows.Forms.ComboBox();
             this.labelManufacturer = new System.Windows.Forms.Label();
-            this.comboBoxExManufacturer = new System.Windows.Forms.ComboBox();
+            this.comboBoxManufacturer = new System.Windows.Forms.ComboBox();
             this.SuspendLayout();
             // 
             // labelCategory
@@ -38,22 +38,22 @@ namespace Valrilio.Business.Micro.Windows.UI.Items
             this.labelManufacturer.Name = "labelManufacturer";
             this.labelManufacturer.Text = "Manufacturer:";
             // 
-            // comboBoxExManufacturer
+            // comboBoxManufacturer
             // 
-            this.comboBoxExManufacturer.DisplayMember = "Title";
-            this.comboBoxExManufacturer.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxExManufacturer.Location = new System.Drawing.Point(100, 39);
-            this.comboBoxExManufacturer.Name = "comboBoxExManufacturer";
-            this.comboBoxExManufacturer.Size = new System.Drawing.Size(220, 21);
-            this.comboBoxExManufacturer.TabIndex = 1;
-            this.comboBoxExManufacturer.ValueMember = "ID";
+            this.comboBoxManufacturer.DisplayMember = "Title";
+            this.comboBoxManufacturer.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxManufacturer.Location = new System.Drawing.Point(100, 39);
+            this.comboBoxManufacturer.Name = "comboBoxManufacturer";
+            this.comboBoxManufacturer.Size = new System.Drawing.Size(220, 21);
+            this.comboBoxManufacturer.TabIndex = 1;
+            this.comboBoxManufacturer.ValueMember = "ID";
             // 
             // ProductControl
             // 
             this.Controls.Add(this.labelCategory);
             this.Controls.Add(this.comboBoxCategory);
             this.Controls.Add(this.labelManufacturer);
-            this.Controls.Add(this.comboBoxExManufacturer);
+            this.Controls.Add(this.comboBoxManufacturer);
             this.Name = "ProductControl";
             this.Size = new System.Drawing.Size(340, 75);
             this.Load += new System.EventHandler(this.ProductControl_Load);
@@ -66,6 +66,6 @@ namespace Valrilio.Business.Micro.Windows.UI.Items
         private System.Windows.Forms.Label labelCategory;
         private System.Windows.Forms.ComboBox comboBoxCategory;
         private System.Windows.Forms.Label labelManufacturer;
-        private System.Windows.Forms.ComboBox comboBoxExManufacturer;
+        private System.Windows.Forms.ComboBox comboBoxManufacturer;
     }
 }

@@ -33,7 +33,7 @@ namespace Valrilio.Business.Micro.Windows.UI.Items
         private void PopulateManufacturers()
         {
             DataContext.Refresh(RefreshMode.OverwriteCurrentValues, DataContext.Manufacturers);
-            comboBoxExManufacturer.DataSource = DataContext.Manufacturers.Where(a => a.Deleted == false).OrderBy(a => a.Title).Select(a => new {a.ID, a.Title});
+            comboBoxManufacturer.DataSource = DataContext.Manufacturers.Where(a => a.Deleted == false).OrderBy(a => a.Title).Select(a => new {a.ID, a.Title});
         }
 
         /// <summary>
