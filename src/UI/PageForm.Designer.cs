@@ -27,7 +27,7 @@ namespace Valrilio.Business.Micro.Windows.UI
             this.panelContent.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.panelContent.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelContent.Location = new System.Drawing.Point(0, 0);
-            this.panelContent.Name = "";
+            this.panelContent.Name = "panelContent";
             this.panelContent.Size = new System.Drawing.Size(644, 320);
             this.panelContent.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.panelContent.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
@@ -45,7 +45,7 @@ namespace Valrilio.Business.Micro.Windows.UI
             this.actionBarMain.CancelEnabled = true;
             this.actionBarMain.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.actionBarMain.Location = new System.Drawing.Point(0, 320);
-            this.actionBarMain.Name = "";
+            this.actionBarMain.Name = "actionBarMain";
             this.actionBarMain.OKEnabled = true;
             this.actionBarMain.Size = new System.Drawing.Size(644, 38);
             this.actionBarMain.TabIndex = 104;
@@ -59,7 +59,7 @@ namespace Valrilio.Business.Micro.Windows.UI
             this.Controls.Add(this.panelContent);
             this.Controls.Add(this.actionBarMain);
             this.DoubleBuffered = true;
-            this.Name = "";
+            this.Name = "PageForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.PageForm_Load);
             this.Shown += new System.EventHandler(this.PageForm_Shown);
