@@ -79,7 +79,7 @@ namespace Valrilio.Business.Micro.Windows.UI
         }
         #endregion
 
-        #region Form Event Overides
+        #region Form Event Overrides
         private void PageForm_Shown(object sender, EventArgs e)
         {
             if (BasePageControl != null)
