@@ -35,7 +35,7 @@ namespace Valrilio.Business.Micro.Windows.Tests
             Assert.All(shipment.ShipmentItems, item => { Assert.Equal(2.5m, item.Cost); Assert.Same(shipment, item.Shipment); });
             Assert.Equal(shipment.SupplierID, shipment.Supplier.ID);
             Assert.Contains(shipment, shipment.Supplier.Shipments);
-            Assert.Equal(new[] { 0, 1, 2, 3 }, new[] { shipment.UserAccount1, shipment.UserAccount, shipment.UserAccount2, shipment.UserAccount3 }.Select(user => user.ID - shipment.CreateUserAccountID).ToArray());
+            Assert.Equal(new[] { 0, 1, 2, 3 }, new[] { shipment.CreateUserAccount, shipment.FinalizeUserAccount, shipment.CancelUserAccount, shipment.EditUserAccount }.Select(user => user.ID - shipment.CreateUserAccountID).ToArray());
         }
 
         [Fact]

@@ -52,22 +52,22 @@ namespace Valrilio.Business.Micro.Windows.Data
 		
 		private EntityRef<Supplier> _Supplier;
 
-		private EntityRef<UserAccount> _UserAccount;
+		private EntityRef<UserAccount> _FinalizeUserAccount;
 		
-		private EntityRef<UserAccount> _UserAccount1;
+		private EntityRef<UserAccount> _CreateUserAccount;
 		
-		private EntityRef<UserAccount> _UserAccount2;
+		private EntityRef<UserAccount> _CancelUserAccount;
 		
-		private EntityRef<UserAccount> _UserAccount3;
+		private EntityRef<UserAccount> _EditUserAccount;
 		
 		public Shipment()
 		{
 			this._ShipmentItems = new EntitySet<ShipmentItem>(new Action<ShipmentItem>(this.attach_ShipmentItems), new Action<ShipmentItem>(this.detach_ShipmentItems));
 			this._Supplier = default(EntityRef<Supplier>);
-			this._UserAccount = default(EntityRef<UserAccount>);
-			this._UserAccount1 = default(EntityRef<UserAccount>);
-			this._UserAccount2 = default(EntityRef<UserAccount>);
-			this._UserAccount3 = default(EntityRef<UserAccount>);
+			this._FinalizeUserAccount = default(EntityRef<UserAccount>);
+			this._CreateUserAccount = default(EntityRef<UserAccount>);
+			this._CancelUserAccount = default(EntityRef<UserAccount>);
+			this._EditUserAccount = default(EntityRef<UserAccount>);
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never)]
@@ -121,7 +121,7 @@ namespace Valrilio.Business.Micro.Windows.Data
 			{
 				if ((this._CreateUserAccountID != value))
 				{
-					if (this._UserAccount1.HasLoadedOrAssignedValue)
+					if (this._CreateUserAccount.HasLoadedOrAssignedValue)
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
@@ -143,7 +143,7 @@ namespace Valrilio.Business.Micro.Windows.Data
 			{
 				if ((this._FinalizeUserAccountID != value))
 				{
-					if (this._UserAccount.HasLoadedOrAssignedValue)
+					if (this._FinalizeUserAccount.HasLoadedOrAssignedValue)
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
@@ -165,7 +165,7 @@ namespace Valrilio.Business.Micro.Windows.Data
 			{
 				if ((this._CancelUserAccountID != value))
 				{
-					if (this._UserAccount2.HasLoadedOrAssignedValue)
+					if (this._CancelUserAccount.HasLoadedOrAssignedValue)
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
@@ -187,7 +187,7 @@ namespace Valrilio.Business.Micro.Windows.Data
 			{
 				if ((this._EditUserAccountID != value))
 				{
-					if (this._UserAccount3.HasLoadedOrAssignedValue)
+					if (this._EditUserAccount.HasLoadedOrAssignedValue)
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
@@ -443,138 +443,138 @@ namespace Valrilio.Business.Micro.Windows.Data
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment", Storage="_UserAccount", ThisKey="FinalizeUserAccountID", OtherKey="ID", IsForeignKey=true)]
-		public UserAccount UserAccount
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment", Storage="_FinalizeUserAccount", ThisKey="FinalizeUserAccountID", OtherKey="ID", IsForeignKey=true)]
+		public UserAccount FinalizeUserAccount
 		{
 			get
 			{
-				return this._UserAccount.Entity;
+				return this._FinalizeUserAccount.Entity;
 			}
 			set
 			{
-				UserAccount previousValue = this._UserAccount.Entity;
+				UserAccount previousValue = this._FinalizeUserAccount.Entity;
 				if (((previousValue != value) 
-							|| (this._UserAccount.HasLoadedOrAssignedValue == false)))
+							|| (this._FinalizeUserAccount.HasLoadedOrAssignedValue == false)))
 				{
 					this.SendPropertyChanging();
 					if ((previousValue != null))
 					{
-						this._UserAccount.Entity = null;
-						previousValue.Shipments.Remove(this);
+						this._FinalizeUserAccount.Entity = null;
+						previousValue.FinalizedShipments.Remove(this);
 					}
-					this._UserAccount.Entity = value;
+					this._FinalizeUserAccount.Entity = value;
 					if ((value != null))
 					{
-						value.Shipments.Add(this);
+						value.FinalizedShipments.Add(this);
 						this._FinalizeUserAccountID = value.ID;
 					}
 					else
 					{
 						this._FinalizeUserAccountID = default(Nullable<int>);
 					}
-					this.SendPropertyChanged("UserAccount");
+					this.SendPropertyChanged("FinalizeUserAccount");
 				}
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment1", Storage="_UserAccount1", ThisKey="CreateUserAccountID", OtherKey="ID", IsForeignKey=true)]
-		public UserAccount UserAccount1
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment1", Storage="_CreateUserAccount", ThisKey="CreateUserAccountID", OtherKey="ID", IsForeignKey=true)]
+		public UserAccount CreateUserAccount
 		{
 			get
 			{
-				return this._UserAccount1.Entity;
+				return this._CreateUserAccount.Entity;
 			}
 			set
 			{
-				UserAccount previousValue = this._UserAccount1.Entity;
+				UserAccount previousValue = this._CreateUserAccount.Entity;
 				if (((previousValue != value) 
-							|| (this._UserAccount1.HasLoadedOrAssignedValue == false)))
+							|| (this._CreateUserAccount.HasLoadedOrAssignedValue == false)))
 				{
 					this.SendPropertyChanging();
 					if ((previousValue != null))
 					{
-						this._UserAccount1.Entity = null;
-						previousValue.Shipments1.Remove(this);
+						this._CreateUserAccount.Entity = null;
+						previousValue.CreatedShipments.Remove(this);
 					}
-					this._UserAccount1.Entity = value;
+					this._CreateUserAccount.Entity = value;
 					if ((value != null))
 					{
-						value.Shipments1.Add(this);
+						value.CreatedShipments.Add(this);
 						this._CreateUserAccountID = value.ID;
 					}
 					else
 					{
 						this._CreateUserAccountID = default(int);
 					}
-					this.SendPropertyChanged("UserAccount1");
+					this.SendPropertyChanged("CreateUserAccount");
 				}
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment2", Storage="_UserAccount2", ThisKey="CancelUserAccountID", OtherKey="ID", IsForeignKey=true)]
-		public UserAccount UserAccount2
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment2", Storage="_CancelUserAccount", ThisKey="CancelUserAccountID", OtherKey="ID", IsForeignKey=true)]
+		public UserAccount CancelUserAccount
 		{
 			get
 			{
-				return this._UserAccount2.Entity;
+				return this._CancelUserAccount.Entity;
 			}
 			set
 			{
-				UserAccount previousValue = this._UserAccount2.Entity;
+				UserAccount previousValue = this._CancelUserAccount.Entity;
 				if (((previousValue != value) 
-							|| (this._UserAccount2.HasLoadedOrAssignedValue == false)))
+							|| (this._CancelUserAccount.HasLoadedOrAssignedValue == false)))
 				{
 					this.SendPropertyChanging();
 					if ((previousValue != null))
 					{
-						this._UserAccount2.Entity = null;
-						previousValue.Shipments2.Remove(this);
+						this._CancelUserAccount.Entity = null;
+						previousValue.CancelledShipments.Remove(this);
 					}
-					this._UserAccount2.Entity = value;
+					this._CancelUserAccount.Entity = value;
 					if ((value != null))
 					{
-						value.Shipments2.Add(this);
+						value.CancelledShipments.Add(this);
 						this._CancelUserAccountID = value.ID;
 					}
 					else
 					{
 						this._CancelUserAccountID = default(Nullable<int>);
 					}
-					this.SendPropertyChanged("UserAccount2");
+					this.SendPropertyChanged("CancelUserAccount");
 				}
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment3", Storage="_UserAccount3", ThisKey="EditUserAccountID", OtherKey="ID", IsForeignKey=true)]
-		public UserAccount UserAccount3
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment3", Storage="_EditUserAccount", ThisKey="EditUserAccountID", OtherKey="ID", IsForeignKey=true)]
+		public UserAccount EditUserAccount
 		{
 			get
 			{
-				return this._UserAccount3.Entity;
+				return this._EditUserAccount.Entity;
 			}
 			set
 			{
-				UserAccount previousValue = this._UserAccount3.Entity;
+				UserAccount previousValue = this._EditUserAccount.Entity;
 				if (((previousValue != value) 
-							|| (this._UserAccount3.HasLoadedOrAssignedValue == false)))
+							|| (this._EditUserAccount.HasLoadedOrAssignedValue == false)))
 				{
 					this.SendPropertyChanging();
 					if ((previousValue != null))
 					{
-						this._UserAccount3.Entity = null;
-						previousValue.Shipments3.Remove(this);
+						this._EditUserAccount.Entity = null;
+						previousValue.EditedShipments.Remove(this);
 					}
-					this._UserAccount3.Entity = value;
+					this._EditUserAccount.Entity = value;
 					if ((value != null))
 					{
-						value.Shipments3.Add(this);
+						value.EditedShipments.Add(this);
 						this._EditUserAccountID = value.ID;
 					}
 					else
 					{
 						this._EditUserAccountID = default(int);
 					}
-					this.SendPropertyChanged("UserAccount3");
+					this.SendPropertyChanged("EditUserAccount");
 				}
 			}
 		}

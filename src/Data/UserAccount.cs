@@ -13,20 +13,20 @@ namespace Valrilio.Business.Micro.Windows.Data
 		
 		private int _ID;
 		
-		private EntitySet<Shipment> _Shipments;
+		private EntitySet<Shipment> _FinalizedShipments;
 		
-		private EntitySet<Shipment> _Shipments1;
+		private EntitySet<Shipment> _CreatedShipments;
 		
-		private EntitySet<Shipment> _Shipments2;
+		private EntitySet<Shipment> _CancelledShipments;
 		
-		private EntitySet<Shipment> _Shipments3;
+		private EntitySet<Shipment> _EditedShipments;
 		
 		public UserAccount()
 		{
-			this._Shipments = new EntitySet<Shipment>(new Action<Shipment>(this.attach_Shipments), new Action<Shipment>(this.detach_Shipments));
-			this._Shipments1 = new EntitySet<Shipment>(new Action<Shipment>(this.attach_Shipments1), new Action<Shipment>(this.detach_Shipments1));
-			this._Shipments2 = new EntitySet<Shipment>(new Action<Shipment>(this.attach_Shipments2), new Action<Shipment>(this.detach_Shipments2));
-			this._Shipments3 = new EntitySet<Shipment>(new Action<Shipment>(this.attach_Shipments3), new Action<Shipment>(this.detach_Shipments3));
+			this._FinalizedShipments = new EntitySet<Shipment>(new Action<Shipment>(this.attach_FinalizedShipments), new Action<Shipment>(this.detach_FinalizedShipments));
+			this._CreatedShipments = new EntitySet<Shipment>(new Action<Shipment>(this.attach_CreatedShipments), new Action<Shipment>(this.detach_CreatedShipments));
+			this._CancelledShipments = new EntitySet<Shipment>(new Action<Shipment>(this.attach_CancelledShipments), new Action<Shipment>(this.detach_CancelledShipments));
+			this._EditedShipments = new EntitySet<Shipment>(new Action<Shipment>(this.attach_EditedShipments), new Action<Shipment>(this.detach_EditedShipments));
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
@@ -47,55 +47,55 @@ namespace Valrilio.Business.Micro.Windows.Data
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment", Storage="_Shipments", ThisKey="ID", OtherKey="FinalizeUserAccountID")]
-		public EntitySet<Shipment> Shipments
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment", Storage="_FinalizedShipments", ThisKey="ID", OtherKey="FinalizeUserAccountID")]
+		public EntitySet<Shipment> FinalizedShipments
 		{
 			get
 			{
-				return this._Shipments;
+				return this._FinalizedShipments;
 			}
 			set
 			{
-				this._Shipments.Assign(value);
+				this._FinalizedShipments.Assign(value);
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment1", Storage="_Shipments1", ThisKey="ID", OtherKey="CreateUserAccountID")]
-		public EntitySet<Shipment> Shipments1
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment1", Storage="_CreatedShipments", ThisKey="ID", OtherKey="CreateUserAccountID")]
+		public EntitySet<Shipment> CreatedShipments
 		{
 			get
 			{
-				return this._Shipments1;
+				return this._CreatedShipments;
 			}
 			set
 			{
-				this._Shipments1.Assign(value);
+				this._CreatedShipments.Assign(value);
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment2", Storage="_Shipments2", ThisKey="ID", OtherKey="CancelUserAccountID")]
-		public EntitySet<Shipment> Shipments2
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment2", Storage="_CancelledShipments", ThisKey="ID", OtherKey="CancelUserAccountID")]
+		public EntitySet<Shipment> CancelledShipments
 		{
 			get
 			{
-				return this._Shipments2;
+				return this._CancelledShipments;
 			}
 			set
 			{
-				this._Shipments2.Assign(value);
+				this._CancelledShipments.Assign(value);
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment3", Storage="_Shipments3", ThisKey="ID", OtherKey="EditUserAccountID")]
-		public EntitySet<Shipment> Shipments3
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="UserAccount_Shipment3", Storage="_EditedShipments", ThisKey="ID", OtherKey="EditUserAccountID")]
+		public EntitySet<Shipment> EditedShipments
 		{
 			get
 			{
-				return this._Shipments3;
+				return this._EditedShipments;
 			}
 			set
 			{
-				this._Shipments3.Assign(value);
+				this._EditedShipments.Assign(value);
 			}
 		}
 		
@@ -119,52 +119,52 @@ namespace Valrilio.Business.Micro.Windows.Data
 			}
 		}
 		
-		private void attach_Shipments(Shipment entity)
+		private void attach_FinalizedShipments(Shipment entity)
 		{
 			this.SendPropertyChanging();
-			entity.UserAccount = this;
+			entity.FinalizeUserAccount = this;
 		}
 		
-		private void detach_Shipments(Shipment entity)
+		private void detach_FinalizedShipments(Shipment entity)
 		{
 			this.SendPropertyChanging();
-			entity.UserAccount = null;
+			entity.FinalizeUserAccount = null;
 		}
 		
-		private void attach_Shipments1(Shipment entity)
+		private void attach_CreatedShipments(Shipment entity)
 		{
 			this.SendPropertyChanging();
-			entity.UserAccount1 = this;
+			entity.CreateUserAccount = this;
 		}
 		
-		private void detach_Shipments1(Shipment entity)
+		private void detach_CreatedShipments(Shipment entity)
 		{
 			this.SendPropertyChanging();
-			entity.UserAccount1 = null;
+			entity.CreateUserAccount = null;
 		}
 		
-		private void attach_Shipments2(Shipment entity)
+		private void attach_CancelledShipments(Shipment entity)
 		{
 			this.SendPropertyChanging();
-			entity.UserAccount2 = this;
+			entity.CancelUserAccount = this;
 		}
 		
-		private void detach_Shipments2(Shipment entity)
+		private void detach_CancelledShipments(Shipment entity)
 		{
 			this.SendPropertyChanging();
-			entity.UserAccount2 = null;
+			entity.CancelUserAccount = null;
 		}
 		
-		private void attach_Shipments3(Shipment entity)
+		private void attach_EditedShipments(Shipment entity)
 		{
 			this.SendPropertyChanging();
-			entity.UserAccount3 = this;
+			entity.EditUserAccount = this;
 		}
 		
-		private void detach_Shipments3(Shipment entity)
+		private void detach_EditedShipments(Shipment entity)
 		{
 			this.SendPropertyChanging();
-			entity.UserAccount3 = null;
+			entity.EditUserAccount = null;
 		}
 	}
 }
